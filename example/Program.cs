@@ -14,7 +14,13 @@ internal static class Program
         }
         BaseChartAdapter[] adapters =
         {
+            new ChartFXCharting.ChartFxAdapter(parameters),
+            new DevExpressCharting.DevExpressChartAdapter(parameters),
+            new dotnetChartingLibrary.DotnetChartAdapter(parameters),
+            new ILNumericsCharting.ILNumericsChartingAdapter(parameters),
+            new InfragisticCharting.InfragisticsChartAdapter(parameters),
             new TeeChartCharting.TeeChartAdapter(parameters),
+            new TelerikCharting.TelerikChartAdapter(parameters),
         };
         foreach (var adapter in adapters)
         {

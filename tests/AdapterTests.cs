@@ -18,22 +18,32 @@ public class AdapterTests
         return new Bitmap(image);
     }
 
-    private static byte[] Pixels(Bitmap bitmap)
+    private static string Png(Bitmap bitmap)
     {
-        using (var stream = new MemoryStream())
-        {
-            bitmap.Save(stream, ImageFormat.Bmp);
-            return stream.ToArray();
-        }
+        var stream = new MemoryStream();
+        bitmap.Save(stream, ImageFormat.Png);
+        return Convert.ToBase64String(stream.ToArray());
     }
 
     [Theory]
+    [InlineData(typeof(ChartFXCharting.ChartFxAdapter))]
+    [InlineData(typeof(DevExpressCharting.DevExpressChartAdapter))]
+    [InlineData(typeof(dotnetChartingLibrary.DotnetChartAdapter))]
+    [InlineData(typeof(ILNumericsCharting.ILNumericsChartingAdapter))]
+    [InlineData(typeof(InfragisticCharting.InfragisticsChartAdapter))]
     [InlineData(typeof(TeeChartCharting.TeeChartAdapter))]
+    [InlineData(typeof(TelerikCharting.TelerikChartAdapter))]
     public void DrawsTheDataAtTheRequestedSize(Type adapter)
     {
-        var first = Pixels(Draw(adapter, 1, 5, 2, 9, 3, 1, 4, 6));
-        var second = Pixels(Draw(adapter, 2, 2, 5, 7, 9, 3));
-        Assert.False(first.SequenceEqual(second));
+        Assert.NotEqual(Png(Draw(adapter, 1, 5, 2, 9, 3, 1, 4, 6)), Png(Draw(adapter, 2, 2, 5, 7, 9, 3)));
         Draw(adapter);
+    }
+
+    [Fact]
+    public void DotnetBarsTakeTheValuesAsHeights()
+    {
+        var bars = Draw(typeof(dotnetChartingLibrary.DotnetChartAdapter), 1, 1, 2, 9);
+        Func<int, int> ink = from => Enumerable.Range(from, 200).Sum(x => Enumerable.Range(0, 300).Count(y => bars.GetPixel(x, y).R < 200));
+        Assert.True(ink(200) > 4 * ink(0));
     }
 }

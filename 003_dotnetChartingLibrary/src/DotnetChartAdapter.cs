@@ -24,8 +24,8 @@ namespace dotnetChartingLibrary {
       foreach (var data in Parameters.SeriaData) {
         ElementCollection eles = series.Elements;
         Element element = new Element();
-        element.YValue = data.Key;
-        element.XValue = data.Value;
+        element.YValue = data.Value;
+        element.XValue = data.Key;
         eles.Add(element);
       }
 
