@@ -31,7 +31,10 @@ namespace DevExpressCharting
                 using (MemoryStream imageStream = new MemoryStream())
                 {
                     chart.ExportToImage(imageStream, ImageFormat.Png);
-                    return Image.FromStream(imageStream);
+                    imageStream.Position = 0;
+                    // The copy keeps the image readable once the stream is disposed.
+                    using (Image image = Image.FromStream(imageStream))
+                        return new Bitmap(image);
                 }
             }
         }

@@ -36,7 +36,10 @@ namespace InfragisticCharting
             using (var stream = new MemoryStream())
             {
                 chart.SaveTo(stream, System.Drawing.Imaging.ImageFormat.Png);
-                return new Bitmap(stream);
+                stream.Position = 0;
+                // The copy keeps the bitmap readable once the stream is disposed.
+                using (var bitmap = new Bitmap(stream))
+                    return new Bitmap(bitmap);
             }
         }
     }
