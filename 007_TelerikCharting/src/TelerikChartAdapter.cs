@@ -20,7 +20,7 @@ namespace TelerikCharting
         {
             RadChart radChart = new RadChart { Width = Parameters.ChartWidth, Height = Parameters.ChartHeight };
 
-            var series = new ChartSeries { Type = (ChartSeriesType)4 };
+            var series = new ChartSeries { Type = ChartSeriesType.Line };
             foreach (var oneData in Parameters.SeriaData)
             {
                 // Each pair becomes one point, its key as X and value as Y, in enumeration order.
