@@ -42,10 +42,8 @@ namespace dotnetCHARTING
 
         public object Data { get; set; }
 
-        public ElementCollection Elements { get; } = new ElementCollection();
+        public List<Element> Elements { get; } = new List<Element>();
     }
-
-    public class ElementCollection : List<Element> { }
 
     public class Element
     {

@@ -14,7 +14,6 @@ namespace ChartFXCharting
 
         protected override Image DoCreateChartImage()
         {
-            DataRow row;
             Chart chart = new Chart {
                 Width = base.Parameters.ChartWidth,
                 Height = base.Parameters.ChartHeight,
@@ -24,7 +23,7 @@ namespace ChartFXCharting
             table.Columns.Add(new DataColumn("x", typeof(int)));
             foreach (KeyValuePair<int, int> pair in base.Parameters.SeriaData)
             {
-                row = table.NewRow();
+                DataRow row = table.NewRow();
                 // Only the pair's Value is stored, so each point is plotted in the order SeriaData
                 // enumerates; the Key is dropped and never sets the x position.
                 row[0] = pair.Value;

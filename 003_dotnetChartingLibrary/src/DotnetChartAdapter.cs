@@ -22,18 +22,16 @@ namespace dotnetChartingLibrary {
       // still added.
       Series series = new Series("", SeriesType.Bar);
       foreach (var data in Parameters.SeriaData) {
-        ElementCollection eles = series.Elements;
         Element element = new Element();
         element.YValue = data.Value;
         element.XValue = data.Key;
-        eles.Add(element);
+        series.Elements.Add(element);
       }
 
       seriesCollection.Add(series);
       chart.SeriesCollection.Add(seriesCollection);
       // The bitmap takes its size from ChartWidth and ChartHeight, which are assigned above.
-      Image image = chart.GetChartBitmap();
-      return image;
+      return chart.GetChartBitmap();
     }
   }
 }
